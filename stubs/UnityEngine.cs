@@ -1,8 +1,8 @@
-// A stand-in for the Unity engine: only the members that src/Controller.cs and the example call,
-// working on plain objects. Nothing is drawn, and rotation is not modelled.
+// A stand-in for the Unity engine: what src/Controller.cs and the example call. Nothing is drawn.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Numerics;
 
 namespace UnityEngine
 {
@@ -20,17 +20,14 @@ namespace UnityEngine
         {
             GameObject copy = new GameObject(original.name);
             copy.SetActive(original.activeSelf);
-            copy.transform.position = position;
+            copy.transform.localPosition = position;
             return copy;
         }
 
         public static void Destroy(Object obj)
         {
             obj.destroyed = true;
-            if (obj is GameObject gameObject)
-            {
-                gameObject.transform.SetParent(null, false);
-            }
+            (obj as GameObject)?.transform.SetParent(null, false);
         }
     }
 
@@ -52,7 +49,7 @@ namespace UnityEngine
 
     public class Component : Object
     {
-        public GameObject gameObject { get; internal set; }
+        public GameObject gameObject;
         public Transform transform => gameObject.transform;
     }
 
@@ -63,14 +60,10 @@ namespace UnityEngine
     public class Transform : Component, IEnumerable
     {
         Transform parent;
-        readonly List<Transform> children = new List<Transform>();
+        readonly List<Transform> children = new();
         public Vector3 localPosition;
 
-        public Vector3 position
-        {
-            get => parent is null ? localPosition : parent.position + localPosition;
-            set => localPosition = parent is null ? value : value - parent.position;
-        }
+        public Vector3 position => parent is null ? localPosition : parent.position + localPosition;
 
         public void SetParent(Transform parent, bool worldPositionStays)
         {
@@ -80,7 +73,7 @@ namespace UnityEngine
             parent?.children.Add(this);
             if (worldPositionStays)
             {
-                position = world;
+                localPosition += world - position;
             }
         }
 
@@ -91,12 +84,7 @@ namespace UnityEngine
     {
     }
 
-    public record struct Vector3(float x, float y, float z)
-    {
-        public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-        public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
-    }
-
+    // Rotation is not modelled.
     public struct Quaternion
     {
         public static readonly Quaternion identity;
@@ -107,7 +95,7 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneManager
     {
-        // The scenes in build order, each the code that builds it; the host fills it.
+        // The code that builds each scene, in build order; the host fills it.
         public static Action[] scenes;
 
         public static void LoadScene(int sceneBuildIndex) => scenes[sceneBuildIndex]();
