@@ -67,14 +67,9 @@ namespace UnityEngine
 
         public void SetParent(Transform parent, bool worldPositionStays)
         {
-            Vector3 world = position;
             this.parent?.children.Remove(this);
             this.parent = parent;
             parent?.children.Add(this);
-            if (worldPositionStays)
-            {
-                localPosition += world - position;
-            }
         }
 
         public IEnumerator GetEnumerator() => children.GetEnumerator();
