@@ -25,6 +25,10 @@ public class Controller : MonoBehaviour
     /// </summary>
     public void buttonPress(int btn)
     {
+        if (gameOver)
+        {
+            return;
+        }
         // nowX starts false, so the first press places an o.
         if (nowX)
         {

@@ -37,6 +37,12 @@ public class ControllerTests
         Assert.EndsWith("\nX wins\n", Play($"{others[0]} {a} {others[1]} {b} {others[5]} {c}"));
     }
 
+    [Fact]
+    public void PressAfterAWinIsIgnored()
+    {
+        Assert.EndsWith("OOO\nXX.\n...\nO wins\n", Play("1 4 2 5 3 6"));
+    }
+
     [Theory]
     [InlineData("1 2 3 5 4 6 8 7 9", "OXO\nOXX\nXOO\nDraw\n")]
     [InlineData("1 2 3 4 5 6 8 7 9", "OXO\nXOX\nXOO\nO wins\n")]
